@@ -13,13 +13,8 @@ public class NuclearExplosion : MonoBehaviour {
 	if (destroyOnCollisionNuclear) {
          Destroy(gameObject);
 		 // pilla todos los enemigos y los destruye con tempo
-		llista = Resources.FindObjectsOfTypeAll(typeof(GameObject)) ;
-		for (int i = 0; i < llista.Length; i++) {
-		GameObject enemy = GameObject.FindWithTag("enemy"); 
-		GameObject flyenemy = GameObject.FindWithTag("flyenemy");
-		    Destroy(enemy,0.5f);
-			Destroy(flyenemy,0.5f);
-		}
+		foreach (GameObject enemy in GameObject.FindGameObjectsWithTag("enemy")) Destroy(enemy,0.5f);
+		foreach (GameObject flyenemy in GameObject.FindGameObjectsWithTag("flyenemy")) Destroy(flyenemy,0.5f);
 	}
 	}
 }
