@@ -33,7 +33,7 @@ public class GameTests {
 
 	[Fact]
 	public void HudShowsNuclearBombsAndAuxFollowsTheScore() {
-		Assert.Contains("GUI [Bombes Nuclears: " + Status.bombes + "]", Run("click PLAY", "wait 1"));
+		Assert.Contains("GUI [Bombes Nuclears: 2]", Run("click PLAY", "wait 1"));
 		Status.punts = 300;
 		foreach (float aux in new[] { 0.03f, 0.06f, 0.3f, 0.3f }) {
 			Run("wait 1");
@@ -45,8 +45,9 @@ public class GameTests {
 	public void PStopsAndStartsTime() {
 		Assert.Contains("PAUSE", Run("click PLAY", "key P"));
 		Assert.Equal(0, Time.timeScale);
-		Run("key P");
+		Run("key P", "wait 160");
 		Assert.Equal(1, Time.timeScale);
+		Assert.Equal(0.5f, GameObject.FindWithTag("enemy").transform.position.y, 3);
 	}
 
 	[Fact]
@@ -122,7 +123,6 @@ public class GameTests {
 
 	[Fact]
 	public void NuclearBombClearsEveryEnemyWhileBombsLast() {
-		Status.bombes = 2;
 		Run("click PLAY", "wait 530", "key Space");
 		Assert.Equal(1, Status.bombes);
 		Assert.Equal("(0, 10, 0)", Named("nuclear")[0].transform.position.ToString());
@@ -183,6 +183,10 @@ public class GameTests {
 		Assert.Equal(0, Time.timeScale);
 		Status.punts = 25;
 		Assert.Contains("GUI [La teva puntuacio es: 25] <RETRY> <QUIT>", Run("fire 1", "wait 1"));
+		Status.bombes = 0;
+		Run("click RETRY", "wait 160");
+		Assert.Equal(2, Status.bombes);
+		Assert.Equal(0.5f, GameObject.FindWithTag("enemy").transform.position.y, 3);
 	}
 
 	[Fact]

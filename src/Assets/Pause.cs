@@ -6,6 +6,7 @@ public class Pause : MonoBehaviour {
 	void Start () {
 		pause = false;
 		Time.timeScale = 1;
+		Time.fixedDeltaTime = 0.02f;
 	}
 	
 	// Update is called once per frame
@@ -16,8 +17,10 @@ public class Pause : MonoBehaviour {
 		}
 		if (Input.GetKeyDown (KeyCode.P)) {
 		//hacemos que si estaba en pausa vuelva a poner el time.timescale en 1
-			if(pause)			
+			if(pause){
 			Time.timeScale = 1;
+			Time.fixedDeltaTime = 0.02f;
+			}
 			pause = !pause;
 			if(pause){
 				print("PAUSE");

@@ -7,6 +7,7 @@ public class Status : MonoBehaviour {
 	public static int bombes = 2;
 	public float aux=0;
 	void Start () {
+	bombes = 2;
 	}
 	void Update () {
 	

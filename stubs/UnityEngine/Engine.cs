@@ -95,7 +95,7 @@ namespace UnityEngine {
 		}
 	}
 
-	// Boxes around their objects' positions; bodies fall, move, and stop at colliders that have no body.
+	// Boxes around their objects' positions; bodies fall and move one Time.fixedDeltaTime a frame, and stop at colliders that have no body.
 	public static class Physics {
 		static HashSet<(Collider, Collider)> ignored = new HashSet<(Collider, Collider)>();
 		static HashSet<(GameObject, GameObject)> touching = new HashSet<(GameObject, GameObject)>();
@@ -113,8 +113,8 @@ namespace UnityEngine {
 			foreach (GameObject g in Application.level) {
 				Rigidbody body = g.GetComponent<Rigidbody>();
 				if (!body) continue;
-				if (body.useGravity) body.velocity.y -= 9.81f * Time.deltaTime;
-				g.transform.position += body.velocity * Time.deltaTime;
+				if (body.useGravity) body.velocity.y -= 9.81f * Time.fixedDeltaTime;
+				g.transform.position += body.velocity * Time.fixedDeltaTime;
 			}
 			List<GameObject> solid = Application.level.FindAll(g => g.collider);
 			HashSet<(GameObject, GameObject)> now = new HashSet<(GameObject, GameObject)>();
