@@ -32,10 +32,10 @@ public class CanonShoot : MonoBehaviour {
 			compt = 0;
 		
 			// Instantiate the bullet, get a copy so that it can be destroyed later.
-			Rigidbody bullet = (Rigidbody)(Object)Instantiate(bala, transform.position, transform.rotation);
+			Rigidbody bullet = (Rigidbody)Instantiate(bala, transform.position, transform.rotation);
 			bullet.velocity = transform.up * velocitat;
 			Debug.DrawRay(transform.position, bullet.velocity,Color.white);
-			Physics.IgnoreCollision((Collider)bullet.collider,(Collider)transform.parent.collider);
+			Physics.IgnoreCollision(bullet.collider,transform.parent.collider);
 			Destroy(bullet.gameObject, 10.0F);
 			velocitat = minVel;
 			}
@@ -47,7 +47,7 @@ public class CanonShoot : MonoBehaviour {
 				if(Status.bombes>0){
 				compt = 0;
 				--Status.bombes;
-				Rigidbody nuc = (Rigidbody)(Object)Instantiate(nuclear, new Vector3(0,10,0), transform.rotation);
+				Rigidbody nuc = (Rigidbody)Instantiate(nuclear, new Vector3(0,10,0), transform.rotation);
 				}}
 		}
 	}

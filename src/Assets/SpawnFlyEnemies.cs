@@ -41,7 +41,7 @@ public class SpawnFlyEnemies : MonoBehaviour {
 			tick = 0;
 			
 			Vector3 aux2;
-			Rigidbody h = (Rigidbody)(Object)Instantiate(enemy, aux2 = new Vector3(transform.position.x,transform.position.y,transform.position.z), transform.rotation);  //instantiate enemigo
+			Rigidbody h = (Rigidbody)Instantiate(enemy, aux2 = new Vector3(transform.position.x,transform.position.y,transform.position.z), transform.rotation);  //instantiate enemigo
 		}
 	}
 }

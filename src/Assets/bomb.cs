@@ -18,7 +18,7 @@ public class bomb : MonoBehaviour {
 		if (exploding) {
 			totalCont += Time.deltaTime;
 			if(totalCont >= explodingDelay){				
-				GameObject exp = (GameObject)(Object)Instantiate(explosion, transform.position,  transform.rotation);
+				GameObject exp = (GameObject)Instantiate(explosion, transform.position,  transform.rotation);
 				Destroy(exp,0.2f);
 				Destroy(gameObject);			 
 			}
@@ -40,7 +40,7 @@ public class bomb : MonoBehaviour {
 
 	GameObject player = GameObject.FindWithTag("player"); 
 			 if (player){
-			 Physics.IgnoreCollision((Collider)player.collider,(Collider)gameObject.collider);}
+			 Physics.IgnoreCollision(player.collider,gameObject.collider);}
 		}
 
 }
