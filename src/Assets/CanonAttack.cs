@@ -11,7 +11,6 @@ public class CanonAttack : MonoBehaviour {
 	if (destroyOnCollision) {
             Destroy(gameObject);
         }
-	GameObject player = GameObject.FindWithTag("player"); 
 	if ( collision.gameObject.tag == "enemy") {
 		    //coje los puntos del player
 		    Status.punts = Status.punts + 5;

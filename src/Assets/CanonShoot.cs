@@ -47,7 +47,7 @@ public class CanonShoot : MonoBehaviour {
 				if(Status.bombes>0){
 				compt = 0;
 				--Status.bombes;
-				Rigidbody nuc = (Rigidbody)Instantiate(nuclear, new Vector3(0,10,0), transform.rotation);
+				Instantiate(nuclear, new Vector3(0,10,0), transform.rotation);
 				}}
 		}
 	}

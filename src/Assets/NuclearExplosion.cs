@@ -4,7 +4,6 @@ public class NuclearExplosion : MonoBehaviour {
 
 	// Destroy the bullet after colliding
 	public bool destroyOnCollisionNuclear = true;
-	private object[] llista;
 	
 	void OnCollisionEnter () {
 	

@@ -44,8 +44,7 @@ public class SpawnEnemies : MonoBehaviour {
 			//resetea el timer
 			tick = 0;
 			
-			Vector3 aux2;
-			Rigidbody h = (Rigidbody)Instantiate(enemy, aux2 = new Vector3(transform.position.x,transform.position.y+aux,transform.position.z), transform.rotation);  //instantiate enemigo
+			Rigidbody h = (Rigidbody)Instantiate(enemy, new Vector3(transform.position.x,transform.position.y+aux,transform.position.z), transform.rotation);  //instantiate enemigo
 			h.velocity = transform.TransformDirection( new Vector3( 0, -speed, 0)); // move the enemy
 			
 		}

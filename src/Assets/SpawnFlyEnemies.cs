@@ -25,8 +25,6 @@ public class SpawnFlyEnemies : MonoBehaviour {
 		speed = Random.Range(0F, speedMax);	
 
 		
-		//Aux coje el valor del offset-Y.
-		float aux=0.5f;
 		
 		// pilla el player 
 		GameObject player = GameObject.FindWithTag("player"); 
@@ -40,8 +38,7 @@ public class SpawnFlyEnemies : MonoBehaviour {
 			//resetea el timer
 			tick = 0;
 			
-			Vector3 aux2;
-			Rigidbody h = (Rigidbody)Instantiate(enemy, aux2 = new Vector3(transform.position.x,transform.position.y,transform.position.z), transform.rotation);  //instantiate enemigo
+			Instantiate(enemy, new Vector3(transform.position.x,transform.position.y,transform.position.z), transform.rotation);  //instantiate enemigo
 		}
 	}
 }
