@@ -44,8 +44,8 @@ public class SpawnEnemies : MonoBehaviour {
 			//resetea el timer
 			tick = 0;
 			
-			Rigidbody h = (Rigidbody)Instantiate(enemy, new Vector3(transform.position.x,transform.position.y+aux,transform.position.z), transform.rotation);  //instantiate enemigo
-			h.velocity = transform.TransformDirection( new Vector3( 0, -speed, 0)); // move the enemy
+			Rigidbody enemic = (Rigidbody)Instantiate(enemy, new Vector3(transform.position.x,transform.position.y+aux,transform.position.z), transform.rotation);  //instantiate enemigo
+			enemic.velocity = transform.TransformDirection( new Vector3( 0, -speed, 0)); // move the enemy
 			
 		}
 	}
