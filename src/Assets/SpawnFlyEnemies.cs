@@ -25,7 +25,6 @@ public class SpawnFlyEnemies : MonoBehaviour {
 		speed = Random.Range(0F, speedMax);	
 
 		
-		
 		// pilla el player 
 		GameObject player = GameObject.FindWithTag("player"); 
 		
